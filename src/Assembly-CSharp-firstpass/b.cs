@@ -1,0 +1,8 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class b : MonoBehaviour
+{
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class ExitButtonV2 : MonoBehaviour
+{
+	public GameObject ButtonSprite;
+	
+	public ExitButtonV2()
+	{
+	}
+	public virtual void OnMouseDown()
+	{
+		float zAxisRotation = ButtonSprite.transform.rotation.z + 180;
+		Quaternion newQuaternion = ButtonSprite.transform.rotation;
+		float existing;
+		float newz = existing = zAxisRotation;
+		newQuaternion.z = existing = newz;
+		Quaternion tmp  = newQuaternion;
+		ButtonSprite.transform.rotation = tmp;
+	}
+	
+	public virtual void OnMouseUp()
+	{
+		Exit();
+	}
+	
+	public virtual void Exit()
+	{
+		Application.Quit();
+	}
+}
