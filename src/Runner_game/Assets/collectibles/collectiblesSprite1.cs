@@ -71,7 +71,7 @@ public class collectiblesSprite1 : MonoBehaviour {
 		
 		if(stop_code==true)
 		{			
-			collectiblesSprite script = (collectiblesSprite)GetComponent(typeof(collectiblesSprite));
+			collectiblesSprite1 script = (collectiblesSprite1)GetComponent(typeof(collectiblesSprite1));
 			script.enabled = false;
 		}
 	}

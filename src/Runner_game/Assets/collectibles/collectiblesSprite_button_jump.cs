@@ -62,7 +62,7 @@ public class collectiblesSprite_button_jump : MonoBehaviour {
 			
 			if(stop_code==true)
 			{			
-				collectiblesSprite script = (collectiblesSprite)GetComponent(typeof(collectiblesSprite));
+				collectiblesSprite_button_jump script = (collectiblesSprite_button_jump)GetComponent(typeof(collectiblesSprite_button_jump));
 				script.enabled = false;
 			}
 

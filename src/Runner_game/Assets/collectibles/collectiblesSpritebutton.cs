@@ -74,7 +74,7 @@ public class collectiblesSpritebutton : MonoBehaviour {
 		
 		if(stop_code==true)
 		{
-			collectiblesSprite script = (collectiblesSprite)GetComponent(typeof(collectiblesSprite));
+			collectiblesSpritebutton script = (collectiblesSpritebutton)GetComponent(typeof(collectiblesSpritebutton));
 			script.enabled = false;
 		}
 		
