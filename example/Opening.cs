@@ -43,7 +43,8 @@ public static class Opening
 		return script;
 	}
 
-	public static void Set(object script, string field, object value) => script.GetType().GetField(field).SetValue(script, value);
+	// Sets the field where the script has one.
+	public static void Set(object script, string field, object value) => script.GetType().GetField(field)?.SetValue(script, value);
 
 	public static T Get<T>(object script, string field) => (T)script.GetType().GetField(field).GetValue(script);
 
@@ -93,13 +94,18 @@ public static class Opening
 		return Fill(woman);
 	}
 
-	// Level 0: the woman waiting, the tutorial with its first bubble and its drag bubble, the note counter and the restart button.
-	public static void Build()
+	public static Camera MainCamera()
 	{
 		var camera = Blank("Main Camera", 0, 0);
 		camera.tag = "MainCamera";
-		camera.AddComponent<Camera>();
 		camera.transform.position = new Vector3(0, 0, -10);
+		return camera.AddComponent<Camera>();
+	}
+
+	// Level 0: the woman waiting, the tutorial with its first bubble and its drag bubble, the note counter and the restart button.
+	public static void Build()
+	{
+		MainCamera();
 		var woman = Woman();
 
 		var manager = Blank("tutorialManager").AddComponent<tutorialManager>();
@@ -163,11 +169,11 @@ public static class Opening
 		Host.Frame();
 	}
 
-	// The pointer kept on a moving object, frame after frame.
+	// The pointer kept on a moving object, frame after frame, as a finger a little below and left of its centre.
 	public static void Follow(GameObject target, int frames)
 	{
 		for (var i = 0; i < frames; i++) {
-			Host.PointAt(target.transform.position);
+			Host.PointAt(target.transform.position + new Vector3(-0.25f, -0.25f));
 			Host.Frame();
 		}
 	}
