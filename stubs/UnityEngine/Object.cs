@@ -57,6 +57,8 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new() => (T)Attach(new T());
 
+		public Component AddComponent(Type componentType) => Attach((Component)Activator.CreateInstance(componentType));
+
 		internal Component Attach(Component component)
 		{
 			component.gameObject = this;
