@@ -32,13 +32,12 @@ public static class Opening
 	public static T Fill<T>(T script) where T : Component
 	{
 		foreach (var field in script.GetType().GetFields().Where(f => !f.IsStatic && f.GetValue(script) == null)) {
-			var blank = new Lazy<GameObject>(() => Blank(field.Name));
 			if (field.FieldType == typeof(GameObject))
-				field.SetValue(script, blank.Value);
+				field.SetValue(script, Blank(field.Name));
 			else if (field.FieldType == typeof(Transform))
-				field.SetValue(script, blank.Value.transform);
+				field.SetValue(script, Blank(field.Name).transform);
 			else if (field.FieldType == typeof(TextMesh))
-				field.SetValue(script, blank.Value.AddComponent<TextMesh>());
+				field.SetValue(script, Blank(field.Name).AddComponent<TextMesh>());
 		}
 		return script;
 	}

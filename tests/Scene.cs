@@ -51,6 +51,7 @@ public abstract class Scene
 			Opening.Set(small, "shadow_woman", woman.gameObject);
 			Opening.Set(small, "bubble_big_outerglow", Opening.Get<GameObject>(drag, "bubble_outerglow"));
 			Opening.Set(small, "BubbleBigDrag", drag.gameObject);
+			// Shown from the start, as the scenes of the drag scripts that never show them (busy street, tutorial, with counter) have them.
 			Opening.Set(small, "ShowBubble", true);
 			Opening.Set(small, "bubble_note_object", Opening.Note(small, Opening.Blank("glow"), woman.gameObject).gameObject);
 			Opening.Fill(small);
