@@ -135,7 +135,8 @@ public class RunnerAndCollectibleTests : Scene
 		MoveTo(woman, 35);
 		Host.Frames(2);
 		Assert.False(passed.enabled);
-		Assert.True(script.GetField("x")?.GetValue(passed) is not GameObject x || x.renderer.enabled);
+		if (script.GetField("x")?.GetValue(passed) is GameObject cross)
+			Assert.True(cross.renderer.enabled);
 	}
 
 	[Theory]

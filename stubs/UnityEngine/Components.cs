@@ -144,6 +144,7 @@ namespace UnityEngine
 	// Orthographic, looking along z.
 	public class Camera : Behaviour
 	{
+		// The first enabled camera tagged "MainCamera", as in Unity.
 		public static Camera main => Host.objects.Where(g => g.tag == "MainCamera").Select(g => g.camera).FirstOrDefault(c => c && c.enabled);
 
 		public float fieldOfView { get; set; } = 60;
