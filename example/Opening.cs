@@ -12,6 +12,9 @@ public static class Opening
 		"SkyPoint9 SkyPoint10 FinalPartStartPoint FinalPartJump FinalPartSpaceSkyEnterPoint FinalPartSpaceSkyExitPoint " +
 		"AfterSpaceSkyComeBackAndBeforeSunComesStartPoint EnterSunPoint1 EnterSunPoint2 EnterSunPoint3 EnterSunPoint4 GameEndPoint").Split(' ');
 
+	// A drag bubble's small bubbles, in the order they are collected.
+	public static readonly string[] Smalls = { "bubble_small_1", "bubble_small_2", "bubble_small_3", "last_bubble_small" };
+
 	// What the tutorial manager turns on as the tutorial goes.
 	static readonly string[] TutorialTexts = ("touchTheBubbleAsItLightsUp turorialArrow arrow_Text noteCounter_text bubble_note_gui " +
 		"TextMeshUseHeadphones hold_text drag_text slashMark_text forSome_text jazz_text arrow2").Split(' ');
@@ -132,13 +135,12 @@ public static class Opening
 		drag.TutorialBubbleDragStartingPlace = Blank("TutorialBubbleDragStartingPlace", 8, 2);
 		drag.TutorailDragBubbleLeftScreenEndPlace = Blank("TutorailDragBubbleLeftScreenEndPlace", -12, 2);
 		drag.BubbleDragTutorialBigBubblePlace = Blank("BubbleDragTutorialBigBubblePlace", 40, 2, group.transform);
-		var smalls = new[] { "bubble_small_1", "bubble_small_2", "bubble_small_3", "last_bubble_small" };
 		for (var i = 1; i <= 4; i++) {
-			var small = Make<DragSmallBubble>(smalls[i - 1], 40 + 1.5f * i, 2, group.transform);
+			var small = Make<DragSmallBubble>(Smalls[i - 1], 40 + 1.5f * i, 2, group.transform);
 			small.shadow_woman = woman.gameObject;
 			small.bubble_big_outerglow = drag.bubble_outerglow;
 			small.bubble_note_object = Note(small, Blank("small_bubble_outerglow"), woman.gameObject).gameObject;
-			Set(drag, smalls[i - 1], Fill(small).gameObject);
+			Set(drag, Smalls[i - 1], Fill(small).gameObject);
 			Set(drag, "BubbleDragTutorialBubbleSmallPlace" + i, Blank("BubbleSmallPlace", 40 + 1.5f * i, 2, group.transform));
 			Set(drag, "TutorialBubbleSmallBubbleNote" + i, small.bubble_note_object);
 			Set(drag, "TutorialBubbleSmallBubbleNotePlace" + i, Blank("NotePlace", 40 + 1.5f * i, 2, group.transform));

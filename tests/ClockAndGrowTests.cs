@@ -11,10 +11,10 @@ public class ClockAndGrowTests : Scene
 		var big = Opening.Make<bubble_big>("bubble_big", 5, 4);
 		big.shadow_woman = woman;
 		for (var i = 0; i < 4; i++) {
-			var small = Opening.Make<bubble_small>(Smalls[i], 7 + 1.5f * i, 4);
+			var small = Opening.Make<bubble_small>(Opening.Smalls[i], 7 + 1.5f * i, 4);
 			small.shadow_woman = woman;
 			small.bubble_note_object = Opening.Note(small, Opening.Blank("glow"), woman).gameObject;
-			Opening.Set(big, Smalls[i], Opening.Fill(small).gameObject);
+			Opening.Set(big, Opening.Smalls[i], Opening.Fill(small).gameObject);
 		}
 		var clock = Opening.Make<clock_drag>("clock_drag", 5, 2);
 		clock.shadow_woman = woman;
@@ -38,7 +38,7 @@ public class ClockAndGrowTests : Scene
 		Opening.Tap(clock.gameObject);
 		Assert.True(big.bubble_big_pressed);
 		for (var i = 0; i < 4; i++)
-			Opening.Follow(Opening.Get<GameObject>(big, Smalls[i]), 2);
+			Opening.Follow(Opening.Get<GameObject>(big, Opening.Smalls[i]), 2);
 		Assert.True(big.last_bubble_small.GetComponent<bubble_small>().bubble_small_collected);
 		Opening.RunUntil(() => TextMeshNoteCounter.NumberOfNoteCollected == 4, 300);
 		Assert.False(clock.enabled);

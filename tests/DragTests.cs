@@ -17,7 +17,7 @@ public class DragTests : Scene
 		return drag;
 	}
 
-	static GameObject Small(MonoBehaviour drag, int index) => Opening.Get<GameObject>(drag, Smalls[index]);
+	static GameObject Small(MonoBehaviour drag, int index) => Opening.Get<GameObject>(drag, Opening.Smalls[index]);
 
 	[Theory]
 	[InlineData(typeof(BubbleDrag), typeof(DragSmallBubble))]

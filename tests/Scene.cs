@@ -10,8 +10,6 @@ using Xunit;
 
 public abstract class Scene
 {
-	protected static readonly string[] Smalls = { "bubble_small_1", "bubble_small_2", "bubble_small_3", "last_bubble_small" };
-
 	protected Scene()
 	{
 		Host.Reset();
@@ -44,7 +42,7 @@ public abstract class Scene
 	// A drag bubble of script T at x, with four small bubbles of script S to its right; their notes fly to the woman.
 	protected static T Dragger<T, S>(smooth_moves_shadow_woman woman, float x) where T : MonoBehaviour, new() where S : MonoBehaviour, new()
 	{
-		var smalls = Smalls.Select((name, i) => Opening.Make<S>(name, x + 1.5f * (i + 1), 4)).ToList();
+		var smalls = Opening.Smalls.Select((name, i) => Opening.Make<S>(name, x + 1.5f * (i + 1), 4)).ToList();
 		var drag = Opening.Bubble(Opening.Make<T>(typeof(T).Name, x, 4), woman.gameObject);
 		foreach (var small in smalls) {
 			Opening.Set(drag, small.gameObject.name, small.gameObject);

@@ -44,7 +44,7 @@ public class TutorialTests : Scene
 
 		FirstBubble();
 		Assert.True(woman.original_sound.audio.isPlaying);
-		foreach (var small in Smalls) {
+		foreach (var small in Opening.Smalls) {
 			var bubble = Opening.Get<GameObject>(drag, small);
 			Opening.Follow(bubble, 8);
 			Assert.True(bubble.GetComponent<DragSmallBubble>().bubble_small_collected);
