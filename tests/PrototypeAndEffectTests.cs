@@ -198,7 +198,8 @@ public class PrototypeAndEffectTests : Scene
 		Screen.height = 960;
 		var texts = Enumerable.Range(1, 2).Select(i => Opening.Blank("text").guiText).ToList();
 		texts.ForEach(t => { t.pixelOffset = new Vector2(10, 20); t.fontSize = 12; });
-		new GameObject("scale").AddComponent<GuiScale>().update();
+		new GameObject("scale").AddComponent<GuiScale>();
+		Host.Frames(3);
 		Assert.All(texts, t => Assert.Equal(new Vector2(20, 30), t.pixelOffset));
 		Assert.All(texts, t => Assert.Equal(24, t.fontSize));
 	}

@@ -15,7 +15,7 @@ public class GuiScale : MonoBehaviour
 		origH = 640;
 	}
 
-	public virtual void update()
+	public virtual void Start()
 	{
 		var sizeX = Screen.width / origW;
 		float sizeY = Screen.height / origH;
