@@ -151,6 +151,7 @@ public class PrototypeAndEffectTests : Scene
 		Assert.Equal(1.15f, star.transform.localScale.x, 3);
 		Assert.True(star.animation["staralpha"].enabled);
 		Assert.True(cityStar.animation["cityViewStar5Animation8"].enabled);
+		Assert.Equal(1.66f, round.transform.position.y, 3);
 		Host.Frames(44);
 		Assert.Equal(1, star.transform.localScale.x, 3);
 		Assert.Equal(2, Vector3.Distance(orbit.transform.position, Vector3.zero), 3);
@@ -158,7 +159,6 @@ public class PrototypeAndEffectTests : Scene
 		Assert.Equal("Specular", specular.renderer.material.shader.name);
 		Assert.Equal("Emission", emission.renderer.material.shader.name);
 		Assert.False(trees.collider2D.enabled);
-		Assert.Equal(0, round.transform.position.y);
 
 		Host.KeyDown("space");
 		MoveTo(woman, 0, 1);

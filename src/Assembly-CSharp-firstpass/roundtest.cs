@@ -5,7 +5,7 @@ using Object = UnityEngine.Object;
 [Serializable]
 public class roundtest : MonoBehaviour
 {
-	public int timeCounter;
+	public float timeCounter;
 
 	public float countForSkyRound;
 
@@ -30,7 +30,7 @@ public class roundtest : MonoBehaviour
 		if (countForSkyRound > 1) {
 			countupForSkyRound = false;
 		}
-		timeCounter = (int)(timeCounter + Time.deltaTime);
+		timeCounter = timeCounter + Time.deltaTime;
 		transform.Translate(new Vector2(0, timeCounter *countForSkyRound));
 	}
 }
