@@ -66,6 +66,11 @@ public class ClockAndGrowTests : Scene
 		bubble.shadow_woman = woman;
 		bubble.FinalGlow = Opening.Blank("FinalGlow", 6, 2);
 		Opening.Fill(bubble);
+		// A tap before the bubble is in range takes nothing from it.
+		MoveTo(woman, -10);
+		Host.Frame();
+		Press(bubble.gameObject);
+		MoveTo(woman, 0);
 		Host.Frame();
 		Opening.Tap(bubble.gameObject);
 		Host.Frames(9);

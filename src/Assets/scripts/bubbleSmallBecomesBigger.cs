@@ -30,8 +30,10 @@ public class  bubbleSmallBecomesBigger:MonoBehaviour {
 	}
 	
 	public virtual void OnMouseUp (){
-		PlayerIsPressing = false;
-		PlayerStopedPressing = true;
+		if ((PlayerIsPressing)) {
+			PlayerIsPressing = false;
+			PlayerStopedPressing = true;
+		}
 	}
 	
 	public virtual void Update (){
