@@ -63,6 +63,19 @@ public class DragTests : Scene
 		Assert.True(IsBlack(Small(drag, 3)));
 	}
 
+	[Theory]
+	[InlineData(typeof(BubbleDragBusyStreet))]
+	[InlineData(typeof(BubbleDragTutorial))]
+	public void A_tap_let_go_before_the_bubble_is_in_range_does_not_miss_it(Type big)
+	{
+		MoveTo(woman.gameObject, -50);
+		var drag = Drag(big, typeof(DragSmallBubble));
+		Press(drag.gameObject);
+		Host.Frame();
+		Assert.False(Opening.Get<bool>(drag, "missed"));
+		Assert.False(IsBlack(Opening.Get<GameObject>(drag, "bubbleBig")));
+	}
+
 	[Fact]
 	public void A_small_bubble_is_collected_only_after_the_one_before_it()
 	{

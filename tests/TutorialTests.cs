@@ -18,14 +18,19 @@ public class TutorialTests : Scene
 
 	static string Counter => GameObject.Find("TextMeshNoteCounter").GetComponent<TextMesh>().text;
 
-	// The tutorial started, and its first bubble pressed once lit, with its notes in.
-	void FirstBubble()
+	// The tutorial started, and its first bubble pressed once lit, with its notes in; the drag bubble pressed once lit,
+	// after a tap on it on its way in, before it lights, where tapEarly.
+	void FirstBubble(bool tapEarly = false)
 	{
 		var first = GameObject.Find("bubbleBigParentblacktutorial").GetComponent<bubbleBigPressBlackTutorial>();
 		Opening.RunUntil(() => first.bubbleBig.renderer.enabled);
 		Assert.True(first.transform.position.x > 0);
 		Opening.Tap(first.gameObject);
 		Opening.RunUntil(() => Counter == "4/1052");
+		if (tapEarly) {
+			Press(drag.gameObject);
+			Assert.False(drag.bubbleBig.renderer.enabled);
+		}
 		Opening.RunUntil(() => drag.bubbleBig.renderer.enabled);
 		Opening.Tap(drag.gameObject);
 		Host.Frame();
@@ -75,6 +80,16 @@ public class TutorialTests : Scene
 		Host.Frame();
 		Assert.False(woman.beforGameStart);
 		Assert.True(woman.original_sound.audio.isPlaying);
+	}
+
+	[Fact]
+	public void A_tap_on_the_drag_bubble_before_it_lights_does_not_fail_it()
+	{
+		Host.KeyDown("z");
+		FirstBubble(tapEarly: true);
+		Assert.False(drag.missed);
+		Assert.True(drag.PlayerPressed);
+		Assert.False(woman.beforGameStart);
 	}
 
 	[Fact]

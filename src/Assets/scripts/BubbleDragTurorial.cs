@@ -103,10 +103,12 @@ public class  BubbleDragTurorial: MonoBehaviour {
 	}
 	
 	public void OnMouseUpAsButton () {
+		if (PlayerPressed) {
 		PlayerPressed=false; 
 		bubbleBig.renderer.enabled=false;
 		missed=true;	
 		PlayerPassdAndFailed=true; 
+		}
 	}
 
 

@@ -36,9 +36,11 @@ public class BubbleDragTutorial : MonoBehaviour {
 	}
 	
 	public void OnMouseUp () {
+		if (PlayerPressed) {
 		PlayerPressed=false; 
 		bubbleBig.renderer.enabled=false;
 		missed=true;	
+		}
 	}
 	
 	public void Update() {

@@ -46,9 +46,12 @@ public class BubbleDragBusyStreet : MonoBehaviour
 
     public virtual void OnMouseUp()
     {
-        PlayerPressed = false;
-        bubbleBig.renderer.enabled = false;
-        missed = true;
+        if (PlayerPressed)
+        {
+            PlayerPressed = false;
+            bubbleBig.renderer.enabled = false;
+            missed = true;
+        }
     }
 
     public virtual void Update()
