@@ -24,6 +24,9 @@ public class RunnerAndCollectibleTests : Scene
 		Assert.True(runner.original_sound.audio.isPlaying);
 		Assert.True(runner.wrong_sound.audio.isPlaying);
 		Assert.Equal(0, runner.wrong_sound.audio.volume);
+		Host.KeyDown("space");
+		Host.Frames(3);
+		Assert.True(runner.shadow_woman_smooth_moves.animation["jump"].enabled);
 		runner.wrong_sound.audio.volume = 1;
 		runner.original_sound.audio.volume = 0;
 		Opening.RunUntil(() => note.collected, 100);

@@ -87,7 +87,7 @@ public class shadowWoman : MonoBehaviour {
 
 			transform.Translate(new Vector2(7,0)*Time.deltaTime); //moving forward
 			
-			shadow_woman_smooth_moves.animation.Play("run");//for continiously playing animation
+			if(!shadow_woman_smooth_moves.animation["jump"].enabled) shadow_woman_smooth_moves.animation.Play("run");//for continiously playing animation, once a jump is over
 			if(!onGround)
 			{
 				shadow_woman_smooth_moves.animation.Stop("run");//stopping when falling
