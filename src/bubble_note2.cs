@@ -22,7 +22,6 @@ public class bubble_note2 : MonoBehaviour {
 	}
 	public void Update () 
 	{
-		bool handPanted = true;
 		if (bubble_outerglow.renderer.enabled)
 			renderer.enabled=true;
 
@@ -32,7 +31,7 @@ public class bubble_note2 : MonoBehaviour {
 			renderer.enabled=true;
 			shoewNote=false;
 		}
-		if (go_to_shadow_woman == handPanted)
+		if (go_to_shadow_woman)
 		{
 			transform.position =  Vector2.MoveTowards(transform.position , shadow_woman_place.position,speed * Time.deltaTime);
 			float distance = Vector2.Distance(transform.position, shadow_woman_place.position);

@@ -24,8 +24,7 @@ public class bubble_small : MonoBehaviour {
 
 	// Update is called once per frame
 	public void Update () {
-		bool handPainted =true;
-		if (bubble_big_outerglow.renderer.enabled == handPainted)
+		if (bubble_big_outerglow.renderer.enabled)
 		
 			if (!bubble_small_collected) //if outerglow is rendered , and bubbleSmall is not collected
 				

@@ -35,7 +35,6 @@ public class yellowRainBall : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool isOn = true;
 		float distanceToPlayer = Vector3.Distance(transform.position, player.transform.position);
 		Component[] audioSources = GetComponents(typeof(AudioSource));
 		audio1 = (AudioSource) audioSources[0];
@@ -50,7 +49,7 @@ public class yellowRainBall : MonoBehaviour {
 				}
 			}
 		}
-		if (lightIt == isOn) {
+		if (lightIt) {
 			transform.position = Vector3.Lerp(transform.position, pointB, Time.deltaTime);
 		}
 		float distanceToPointB = Vector3.Distance(transform.position, pointB);
@@ -60,12 +59,12 @@ public class yellowRainBall : MonoBehaviour {
 			lightIt = false;
 			played = false;
 		}
-		if (yellowbowStrip.renderer.enabled == isOn) {
+		if (yellowbowStrip.renderer.enabled) {
 			if (!greenRainbowStrip.renderer.enabled) {
 				wrong = true;
 			}
 		}
-		if (wrong == isOn) {
+		if (wrong) {
 			audio2.Play();
 			blueRainbowStrip.renderer.enabled = false;
 			yellowbowStrip.renderer.enabled = false;

@@ -30,12 +30,11 @@ public class green_button : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool boolean = true;
 		if (this.transform.position.x <= shadow_woman.transform.position.x) { }
 		else
 		{
 			print ("as");
-			if (white_outline_animation_start == boolean && !animation["white_outline"].enabled) {
+			if (white_outline_animation_start && !animation["white_outline"].enabled) {
 				full_green.renderer.enabled = false;
 				stop_code = true;
 			}
@@ -44,23 +43,22 @@ public class green_button : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
 		black.renderer.enabled = false;
 		float distance = Vector2.Distance(transform.position, head_postion.transform.position);
 		if (white_outline_animation_end == false) {
 			if (distance <= 14) {
 				white_outline_animation_start = true;
 			}
-			if (white_outline_animation_start == boolean) {
+			if (white_outline_animation_start) {
 				animation.Play ("white_outline");
 				white_outline_animation_end = true;
 			}
 		}
-		if (this.transform.position.x < shadow_woman.transform.position.x && full_green.renderer.enabled == boolean) {
+		if (this.transform.position.x < shadow_woman.transform.position.x && full_green.renderer.enabled) {
 			black.renderer.enabled = true;
 			stop_code = true;
 		}
-		if (stop_code == boolean) {
+		if (stop_code) {
 			(((MonoBehaviour)GetComponent (typeof(green_button))).enabled) = false;
 		}
 	}

@@ -24,9 +24,8 @@ public class carFromLeft : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
 		if (CarNumaber == 0) {
-			if (smooth_moves_shadow_woman.EnterBusyStreet == boolean) {
+			if (smooth_moves_shadow_woman.EnterBusyStreet) {
 				transform.position = new Vector3 (transform.position.x +
 					carSpeed * Time.deltaTime, transform.position.y,
 					transform.position.z);

@@ -100,9 +100,8 @@ public class BubbleDragSkySpace : MonoBehaviour {
 	}
 	
 	public void Update() {
-		var shouldMove=true;
 
-		if (targetScript_shadow_woman.EnterSpaceSky==shouldMove) { 
+		if (targetScript_shadow_woman.EnterSpaceSky) { 
 			BubbleDragGroup.transform.Translate(new Vector2(0,-7)*Time.deltaTime);
 			if (NumberForSkySpaceBubble==1 || NumberForSkySpaceBubble==4 || NumberForSkySpaceBubble==6 || NumberForSkySpaceBubble==7 || NumberForSkySpaceBubble==8 || NumberForSkySpaceBubble==11 || NumberForSkySpaceBubble==12) {
 				if (transform.position.y<LightEndPlace1ForSpaceBubbles.transform.position.y) missed=true; //all dragging bubbles with light  1 and easy 			
@@ -167,7 +166,7 @@ public class BubbleDragSkySpace : MonoBehaviour {
 				}
 			}
 		
-		}//closing EnterSpaceSky==shouldMove
+		}//closing EnterSpaceSky
 		
 		
 		
@@ -212,7 +211,7 @@ public class BubbleDragSkySpace : MonoBehaviour {
 			}
 		}
 		
-		if (targetScript_bubble_small_last.bubble_small_collected==shouldMove) {
+		if (targetScript_bubble_small_last.bubble_small_collected) {
 			if (!BubbleDragCollectedAnimationWasPlayed) {
 				animation.Play("BubbleCollectedAnimationV3");
 				BubbleDragCollectedAnimationWasPlayed=true;

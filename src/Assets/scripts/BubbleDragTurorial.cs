@@ -115,7 +115,6 @@ public class  BubbleDragTurorial: MonoBehaviour {
 
 	
 	public void Update() {
-		var shouldMove=true;
 
 		//if passed and failed last bubble, then show - shadow woman said your child
 		if (!targetScript_tutorialManager.PlayerPassedFirstDragBubble && playerPressedForCheckOFSoundOf && targetScript_bubble_small_last.missed2) {
@@ -182,7 +181,7 @@ public class  BubbleDragTurorial: MonoBehaviour {
 	}
 
 			
-		if (targetScript_bubble_small_last.bubble_small_collected==shouldMove && targetScript_bubble_small_1.bubble_small_collected==shouldMove && targetScript_bubble_small_2.bubble_small_collected==shouldMove && targetScript_bubble_small_3.bubble_small_collected==shouldMove) {
+		if (targetScript_bubble_small_last.bubble_small_collected && targetScript_bubble_small_1.bubble_small_collected && targetScript_bubble_small_2.bubble_small_collected && targetScript_bubble_small_3.bubble_small_collected) {
 			if (!BubbleDragCollectedAnimationWasPlayed) {
 				animation.Play("BubbleCollectedAnimationV3");
 				BubbleDragCollectedAnimationWasPlayed=true;

@@ -82,8 +82,7 @@ public class  DragSmallBubble:MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		bool bubble_big_glow_visible = true;
-		if ((bubble_big_outerglow.renderer.enabled == bubble_big_glow_visible)) {
+		if ((bubble_big_outerglow.renderer.enabled)) {
 			if ((!(bubble_small_collected))) {
 				bubble_small_outerglow.renderer.enabled = true;
 			}

@@ -47,7 +47,6 @@ public class  DragSmallBubbleGoingUp:MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-		bool bubble_big_glow_visible = true;
 		if ((!((BubbleBigDrag.transform.position.x - 10)>= shadow_woman.transform.position.x))) {
 			if ((!((BubbleBigDrag.transform.position.y - 10)>= shadow_woman.transform.position.y))) {
 				if ((!(BubbleSmallAnimationStarted))) {
@@ -57,7 +56,7 @@ public class  DragSmallBubbleGoingUp:MonoBehaviour {
 				
 			}
 		}
-		if ((bubble_big_outerglow.renderer.enabled == bubble_big_glow_visible)) {
+		if ((bubble_big_outerglow.renderer.enabled)) {
 			if ((!(bubble_small_collected))) {
 				bubble_small_outerglow.renderer.enabled = true;
 			}else {

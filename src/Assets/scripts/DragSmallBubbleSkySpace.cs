@@ -60,8 +60,7 @@ public class  DragSmallBubbleSkySpace:MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		bool bubble_big_glow_visible = true;
-		if ((bubble_big_outerglow.renderer.enabled == bubble_big_glow_visible)&&(!(bubble_small_collected))) {
+		if ((bubble_big_outerglow.renderer.enabled)&&(!(bubble_small_collected))) {
 			bubble_small_outerglow.renderer.enabled = true;
 		}
 		if ((PossibleToCollect)&&(!(small_bubble_outerglow_NowAppeared))) {

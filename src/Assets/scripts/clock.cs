@@ -28,8 +28,7 @@ public class  clock:MonoBehaviour{
 	}
 	
 	public virtual void OnMouseDown (){
-		bool play_once = true;
-		  if((!(transform.position.x <= shadow_woman.transform.position.x))&&(clock_animation_end == play_once)&&(!(m.animation["clock"].enabled))){
+		  if((!(transform.position.x <= shadow_woman.transform.position.x))&&(clock_animation_end)&&(!(m.animation["clock"].enabled))){
 		   clock_success_animation = true;
 		  }
  
@@ -37,7 +36,6 @@ public class  clock:MonoBehaviour{
 	
 	
 	public virtual void Update (){
-		bool play_once = true;
 		if(clock_success_animation){
 			m.animation.Play("clock_success");
 			clock_success_animation_played = true;
@@ -57,12 +55,12 @@ public class  clock:MonoBehaviour{
 			if((!(dist > distance_start_animation))){
 				clock_animation_start = true;
 			}
-			if((clock_animation_start == play_once)){
+			if((clock_animation_start)){
 				m.animation.Play("clock");
 				clock_animation_end = true;
 			}
 		}
-		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(white_circle.renderer.enabled == play_once)){
+		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(white_circle.renderer.enabled)){
 			if((!(dont_change_to_black))){
 				yellow_pointer.renderer.material.SetColor ("_Color", Color.black);
 				circle.renderer.material.SetColor ("_Color", Color.black);
@@ -71,7 +69,7 @@ public class  clock:MonoBehaviour{
 			}
 			stop_code = true;
 		}
-		if((stop_code == play_once)){
+		if((stop_code)){
 			((clock)GetComponent("clock")).enabled = false;
 		}
 	}

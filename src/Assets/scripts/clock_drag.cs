@@ -44,8 +44,7 @@ public class  clock_drag:MonoBehaviour {
 	}
 	
 	public virtual void OnMouseDown (){
-		bool play_once = true;
-		if((!(transform.position.x <= shadow_woman.transform.position.x))&&(clock_animation_end == play_once)&&(!(clock.animation["clock"].enabled))){
+		if((!(transform.position.x <= shadow_woman.transform.position.x))&&(clock_animation_end)&&(!(clock.animation["clock"].enabled))){
 			clock_success_animation = true;
 			bubble_big targetScript = (bubble_big)bubble_big_perent.GetComponent(typeof(bubble_big));
 			targetScript.bubble_big_pressed = true;
@@ -53,7 +52,6 @@ public class  clock_drag:MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-		bool play_once = true;
 		if((clock_success_animation)){
 			clock.animation.Play("clock_success");
 			clock_success_animation_played = true;
@@ -73,12 +71,12 @@ public class  clock_drag:MonoBehaviour {
 			if((!(dist > distance_start_animation))){
 				clock_animation_start = true;
 			}
-			if((clock_animation_start == play_once)){
+			if((clock_animation_start)){
 				clock.animation.Play("clock");
 				clock_animation_end = true;
 			}
 		}
-		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(white_circle.renderer.enabled == play_once)){
+		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(white_circle.renderer.enabled)){
 			if((!(dont_change_to_black))){
 				yellow_pointer.renderer.material.SetColor ("_Color", Color.black);
 				circle.renderer.material.SetColor ("_Color", Color.black);
@@ -89,7 +87,7 @@ public class  clock_drag:MonoBehaviour {
 			}
 			stop_code = true;
 		}
-		if((stop_code == play_once)){
+		if((stop_code)){
 			((clock_drag)GetComponent("clock_drag")).enabled = false;
 		}
 	}

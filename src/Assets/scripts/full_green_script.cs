@@ -14,8 +14,7 @@ public class  full_green_script:MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		bool go_to_shadow_woman_bool = true;
-		if((go_to_shadow_woman == go_to_shadow_woman_bool)){
+		if((go_to_shadow_woman)){
 			transform.position = Vector2.MoveTowards(transform.position, shadow_woman_place.position, speed * Time.deltaTime);
 
 

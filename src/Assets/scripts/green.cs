@@ -18,8 +18,7 @@ public class  green:MonoBehaviour
 	}
 	
 	public virtual void OnMouseOver (){
-		bool play_once = true;
-		if((!(transform.position.x <= shadow_woman.transform.position.x))&&(start_color_change == play_once)&&(!(animation["changing green"].enabled))){
+		if((!(transform.position.x <= shadow_woman.transform.position.x))&&(start_color_change)&&(!(animation["changing green"].enabled))){
 			changing_green_color.renderer.enabled = false;
 			half_green_color.renderer.enabled = false;
 			white_outline.renderer.enabled = false;
@@ -31,23 +30,22 @@ public class  green:MonoBehaviour
 	}
 	
 	public virtual void Update (){
-		bool play_once = true;
 		black.renderer.enabled = false;
 		float dist = Vector2.Distance(transform.position,head_postion.transform.position);
 		if((!color_change_end)){
 			if((!(dist > 10))){
 				start_color_change = true;
 			}
-			if((start_color_change == play_once)){
+			if((start_color_change)){
 				animation.Play("changing green");
 				color_change_end = true;
 			}
 		}
-		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(changing_green_color.renderer.enabled == play_once)){
+		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(changing_green_color.renderer.enabled)){
 			black.renderer.enabled = true;
 			stop_code = true;
 		}
-		if((stop_code == play_once)){
+		if((stop_code)){
 			((green)GetComponent("green")).enabled = false;
 		}
 	}

@@ -107,7 +107,6 @@ public class BubbleDrag : MonoBehaviour
 
     public virtual void Update()
     {
-        const bool kTrue = true;
         //checks if the big bubble is close enough to the shadow woman, if so, it will allow the player to drag it
         //the second that it gets close then the bubble starts blinking and showing that it can be dragged right
 
@@ -177,7 +176,7 @@ public class BubbleDrag : MonoBehaviour
                 }
             }
 
-            if (targetScript_bubble_small_last.bubble_small_collected == kTrue)
+            if (targetScript_bubble_small_last.bubble_small_collected)
             {
                 if (BubbleDragCollectedAnimationWasPlayed == false)
                 {
@@ -310,7 +309,7 @@ public class BubbleDrag : MonoBehaviour
                 }
             }
 
-            if (targetScript_bubble_small_last.bubble_small_collected == kTrue)
+            if (targetScript_bubble_small_last.bubble_small_collected)
             {
                 BubbleDragArrow.renderer.enabled = false;
 

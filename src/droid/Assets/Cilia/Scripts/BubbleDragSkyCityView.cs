@@ -98,8 +98,7 @@ public class BubbleDragSkyCityView : MonoBehaviour
 
     public virtual void Update()
     {
-        const bool kTrue = true;
-        if (targetScript_shadow_woman.EnterSkyCityView == kTrue)
+        if (targetScript_shadow_woman.EnterSkyCityView)
             BubbleDragGroup.transform.Translate(new Vector2(-7, 0) * Time.deltaTime);
         //checks if the big bubble is close enough to the shadow woman, if so, it will allow the player to drag it
         //the second that it gets close then the bubble starts blinking and showing that it can be dragged right
@@ -168,7 +167,7 @@ public class BubbleDragSkyCityView : MonoBehaviour
             }
         }
 
-        if (targetScript_bubble_small_last.bubble_small_collected == kTrue)
+        if (targetScript_bubble_small_last.bubble_small_collected)
         {
             if (BubbleDragCollectedAnimationWasPlayed == false)
             {
