@@ -44,22 +44,16 @@ public class ShadowWomanReplacement : MonoBehaviour
 	public virtual void Update()
 	{
 		if (Application.platform == RuntimePlatform.Android) {
-			int i = 0;
-			Touch[] touches = Input.touches;
-			Touch item;
-			for (int count = touches.Length; i < count; ++i) {
-				item = touches[i];
-				if (item.phase == TouchPhase.Began) {
+			foreach (Touch touch in Input.touches) {
+				if (touch.phase == TouchPhase.Began) {
 					GoRight = true;
 				}
 			}
 		} else if (Input.GetKey("r")) {
 			GoRight = true;
 		}
-		if ((GoRight)) {
-			transform.Translate(
-				new Vector2 (7, 0)
-				*           Time.deltaTime);
+		if (GoRight) {
+			transform.Translate(new Vector2 (7, 0) * Time.deltaTime);
 		}
 		
 		if (FinalPartStartPoint.transform.position.x >= transform.position.x) {

@@ -14,7 +14,7 @@ public class ExitButton : MonoBehaviour
 
 	public void  OnGUI()
 	{
-	if (GUI.Button(new Rect((float)((float)100), (float)((float)40), (float)((float)80), (float)((float)90)), "exit"))
+	if (GUI.Button(new Rect(100, 40, 80, 90), "exit"))
 		{
 			Application.Quit();
 		}

@@ -13,11 +13,8 @@ public class ExitButtonV2 : MonoBehaviour
 	{
 		float zAxisRotation = ButtonSprite.transform.rotation.z + 180;
 		Quaternion newQuaternion = ButtonSprite.transform.rotation;
-		float existing;
-		float newz = existing = zAxisRotation;
-		newQuaternion.z = existing = newz;
-		Quaternion tmp  = newQuaternion;
-		ButtonSprite.transform.rotation = tmp;
+		newQuaternion.z = zAxisRotation;
+		ButtonSprite.transform.rotation = newQuaternion;
 	}
 	
 	public virtual void OnMouseUp()
