@@ -81,17 +81,17 @@ public class bubbleBigPressBlackTutorial1 : MonoBehaviour {
 				bubble_outerglow.renderer.enabled=false;
 				bubbleBig.renderer.enabled=false;
 				PreGlow.renderer.enabled=false;
-				bubble_note Bubble_note1_go_to_shadow_woman= (bubble_note)Bubble_note1.GetComponent(typeof (bubble_note));
-				Bubble_note1_go_to_shadow_woman.go_to_shadow_woman=true;
+				bubble_note targetScript_BubbleNote1= (bubble_note)Bubble_note1.GetComponent(typeof (bubble_note));
+				targetScript_BubbleNote1.go_to_shadow_woman=true;
 
-				bubble_note Bubble_note2_go_to_shadow_woman= (bubble_note)Bubble_note2.GetComponent(typeof (bubble_note));
-				Bubble_note2_go_to_shadow_woman.go_to_shadow_woman=true;
+				bubble_note targetScript_BubbleNote2= (bubble_note)Bubble_note2.GetComponent(typeof (bubble_note));
+				targetScript_BubbleNote2.go_to_shadow_woman=true;
 
-				bubble_note Bubble_note3_go_to_shadow_woman= (bubble_note)Bubble_note3.GetComponent(typeof (bubble_note));
-				Bubble_note3_go_to_shadow_woman.go_to_shadow_woman=true;
+				bubble_note targetScript_BubbleNote3= (bubble_note)Bubble_note3.GetComponent(typeof (bubble_note));
+				targetScript_BubbleNote3.go_to_shadow_woman=true;
 
-				bubble_note Bubble_note4_go_to_shadow_woman= (bubble_note)Bubble_note4.GetComponent(typeof (bubble_note));
-				Bubble_note4_go_to_shadow_woman.go_to_shadow_woman=true;
+				bubble_note targetScript_BubbleNote4= (bubble_note)Bubble_note4.GetComponent(typeof (bubble_note));
+				targetScript_BubbleNote4.go_to_shadow_woman=true;
 				DontShowBlackBubbles=true;
 								targetScript_tutorialManager.FirstTutorialBubbleWasPressed=true;
 				

@@ -51,17 +51,17 @@ public class bubble_big : MonoBehaviour {
 		if (missed)
 		{
 			bubble_big_sprite.renderer.material.SetColor("_Color", Color.black);
-			bubble_small bubble_small_1_is_missed =(bubble_small)bubble_small_1.GetComponent (typeof(bubble_small));
-			bubble_small_1_is_missed.missed=true;
+			bubble_small targetScript_bubble_small_1 =(bubble_small)bubble_small_1.GetComponent (typeof(bubble_small));
+			targetScript_bubble_small_1.missed=true;
 
-			bubble_small bubble_small_2_is_missed =(bubble_small)bubble_small_2.GetComponent (typeof(bubble_small));
-			bubble_small_2_is_missed.missed=true;
+			bubble_small targetScript_bubble_small_2 =(bubble_small)bubble_small_2.GetComponent (typeof(bubble_small));
+			targetScript_bubble_small_2.missed=true;
 
-			bubble_small bubble_small_3_is_missed =(bubble_small)bubble_small_3.GetComponent (typeof(bubble_small));
-			bubble_small_3_is_missed.missed=true;
+			bubble_small targetScript_bubble_small_3 =(bubble_small)bubble_small_3.GetComponent (typeof(bubble_small));
+			targetScript_bubble_small_3.missed=true;
 
-			bubble_small last_bubble_small_is_missed =(bubble_small)last_bubble_small.GetComponent (typeof(bubble_small));
-			last_bubble_small_is_missed.missed=true;
+			bubble_small targetScript_bubble_small_last =(bubble_small)last_bubble_small.GetComponent (typeof(bubble_small));
+			targetScript_bubble_small_last.missed=true;
 
 
 		}

@@ -20,13 +20,13 @@ public class tutorialFullSoundController : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		fps fpsGameObject_ = (fps) fpsGameObject.GetComponent(typeof(fps));
-		smooth_moves_shadow_woman targetScript_shadowWoman_ = (smooth_moves_shadow_woman) shadowWoman.GetComponent(typeof(smooth_moves_shadow_woman));
-		if (targetScript_shadowWoman_.TutorialStart) {
+		fps targetScript_fps = (fps) fpsGameObject.GetComponent(typeof(fps));
+		smooth_moves_shadow_woman targetScript_shadowWoman = (smooth_moves_shadow_woman) shadowWoman.GetComponent(typeof(smooth_moves_shadow_woman));
+		if (targetScript_shadowWoman.TutorialStart) {
 			if (StopChekingFpsItsAbove40) {
-				if (fpsGameObject_.accum / fpsGameObject_.frames < 40) {
+				if (targetScript_fps.accum / targetScript_fps.frames < 40) {
 					distanceFromShadowWoman = 8;
-					Debug.Log(fpsGameObject_.accum / fpsGameObject_.frames);
+					Debug.Log(targetScript_fps.accum / targetScript_fps.frames);
 					Debug.Log(distanceFromShadowWoman);
 				} else {
 					distanceFromShadowWoman = 3;

@@ -29,7 +29,7 @@ public class ShadowWomanReplacement : MonoBehaviour
 
 	private bool FinalPartJumpWasJumped;
 
-	private bool JumpedFinalJuamp;
+	private bool JumpedFinalJump;
 
 	private bool BackGroundSunEnter2Happened;
 
@@ -69,10 +69,10 @@ public class ShadowWomanReplacement : MonoBehaviour
 				FinalPartJumpWasJumped = true;
 			}
 		}
-		if (JumpedFinalJuamp == false) {
+		if (JumpedFinalJump == false) {
 			if (EnterSunPoint1.transform.position.x >= transform.position.x) {} else {
 				rigidbody2D.AddForce (transform.up * 1000);
-				JumpedFinalJuamp = true;
+				JumpedFinalJump = true;
 			}
 		}
 		if (BackGroundSunEnter2Happened == false) {

@@ -791,14 +791,14 @@ public class smooth_moves_shadow_woman : MonoBehaviour {
 					
 					SkyCityViewImage.transform.position=positionInCloudsBeforeCityView.transform.position;
 					
-					float mussel=SkyCityViewImage.transform.position.y+0.2f;
+					float raisedY=SkyCityViewImage.transform.position.y+0.2f;
 					
-					Vector3 temco= SkyCityViewImage.transform.position;
+					Vector3 raisedPosition= SkyCityViewImage.transform.position;
 					
 					
-					temco.y=mussel;
+					raisedPosition.y=raisedY;
 					
-					SkyCityViewImage.transform.position=temco;
+					SkyCityViewImage.transform.position=raisedPosition;
 					isInpositionInCloudsBeforeCityView=true;
 							
 				}

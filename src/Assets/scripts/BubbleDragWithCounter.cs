@@ -33,10 +33,10 @@ public class  BubbleDragWithCounter:MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		DragSmallBubble targetScript_bubble_small = (DragSmallBubble)bubble_small_1.GetComponent(typeof(DragSmallBubble));
-		DragSmallBubble targetScript_bubble_small_1 = (DragSmallBubble)bubble_small_2.GetComponent(typeof(DragSmallBubble));
-		DragSmallBubble targetScript_bubble_small_2 = (DragSmallBubble)bubble_small_3.GetComponent(typeof(DragSmallBubble));
-		DragSmallBubble targetScript_bubble_small_3 = (DragSmallBubble)last_bubble_small.GetComponent(typeof(DragSmallBubble));
+		DragSmallBubble targetScript_bubble_small_1 = (DragSmallBubble)bubble_small_1.GetComponent(typeof(DragSmallBubble));
+		DragSmallBubble targetScript_bubble_small_2 = (DragSmallBubble)bubble_small_2.GetComponent(typeof(DragSmallBubble));
+		DragSmallBubble targetScript_bubble_small_3 = (DragSmallBubble)bubble_small_3.GetComponent(typeof(DragSmallBubble));
+		DragSmallBubble targetScript_bubble_small_last = (DragSmallBubble)last_bubble_small.GetComponent(typeof(DragSmallBubble));
 		if ((!((transform.position.x - 10) >= shadow_woman.transform.position.x))) {
 			if ((!(BubbleBigAnimationStarted))) {
 				animation.Play("bubbleBigAlphaChange");
@@ -61,28 +61,28 @@ public class  BubbleDragWithCounter:MonoBehaviour{
 				transform.position = Camera.main.ScreenToWorldPoint(new Vector3(screenX, screenY, 122.2494f));
 				PreGlow.renderer.enabled = false;
 				bubble_outerglow.renderer.enabled = false;
-				targetScript_bubble_small.PossibleToCollect = true;
-				if ((targetScript_bubble_small.bubble_small_collected)) {
-					targetScript_bubble_small_1.PossibleToCollect = true;
-				}
+				targetScript_bubble_small_1.PossibleToCollect = true;
 				if ((targetScript_bubble_small_1.bubble_small_collected)) {
 					targetScript_bubble_small_2.PossibleToCollect = true;
 				}
 				if ((targetScript_bubble_small_2.bubble_small_collected)) {
 					targetScript_bubble_small_3.PossibleToCollect = true;
 				}
+				if ((targetScript_bubble_small_3.bubble_small_collected)) {
+					targetScript_bubble_small_last.PossibleToCollect = true;
+				}
 			}
 		}
 		if ((!last_bubble_small.renderer.enabled)) {
 			bubbleBig.renderer.enabled = false;
-			bubble_note targetScript_bubble_note = (bubble_note)Bubble_note1.GetComponent(typeof(bubble_note));
-			targetScript_bubble_note.go_to_shadow_woman = true;
-			bubble_note targetScript_bubble_note_1 = (bubble_note)Bubble_note2.GetComponent(typeof(bubble_note));
-			targetScript_bubble_note_1.go_to_shadow_woman = true;
-			bubble_note targetScript_bubble_note_2 = (bubble_note)Bubble_note3.GetComponent(typeof(bubble_note));
-			targetScript_bubble_note_2.go_to_shadow_woman = true;
-			bubble_note targetScript_bubble_note_3 = (bubble_note)Bubble_note4.GetComponent(typeof(bubble_note));
-			targetScript_bubble_note_3.go_to_shadow_woman = true;
+			bubble_note targetScript_BubbleNote1 = (bubble_note)Bubble_note1.GetComponent(typeof(bubble_note));
+			targetScript_BubbleNote1.go_to_shadow_woman = true;
+			bubble_note targetScript_BubbleNote2 = (bubble_note)Bubble_note2.GetComponent(typeof(bubble_note));
+			targetScript_BubbleNote2.go_to_shadow_woman = true;
+			bubble_note targetScript_BubbleNote3 = (bubble_note)Bubble_note3.GetComponent(typeof(bubble_note));
+			targetScript_BubbleNote3.go_to_shadow_woman = true;
+			bubble_note targetScript_BubbleNote4 = (bubble_note)Bubble_note4.GetComponent(typeof(bubble_note));
+			targetScript_BubbleNote4.go_to_shadow_woman = true;
 		}
 		if ((!(last_bubble_small.transform.position.y >= bubbleBig.transform.position.y))) {
 			bubbleBig.renderer.enabled = false;
@@ -100,10 +100,10 @@ public class  BubbleDragWithCounter:MonoBehaviour{
 			Bubble_note2.renderer.enabled = false;
 			Bubble_note3.renderer.enabled = false;
 			Bubble_note4.renderer.enabled = false;
-			targetScript_bubble_small.missed = true;
 			targetScript_bubble_small_1.missed = true;
 			targetScript_bubble_small_2.missed = true;
 			targetScript_bubble_small_3.missed = true;
+			targetScript_bubble_small_last.missed = true;
 		}
 	}
 }

@@ -68,17 +68,17 @@ public class bubbleBigPress : MonoBehaviour
             					bubbleBig.renderer.enabled = false;
 								PreGlow.renderer.enabled=false;
 								
-								bubble_note targetScript_BUbbleNote = (bubble_note)Bubble_note1.GetComponent(typeof(bubble_note));
-								targetScript_BUbbleNote.go_to_shadow_woman = true;	
+								bubble_note targetScript_BubbleNote1 = (bubble_note)Bubble_note1.GetComponent(typeof(bubble_note));
+								targetScript_BubbleNote1.go_to_shadow_woman = true;	
 								
-								bubble_note targetScript_BUbbleNote2 = (bubble_note)Bubble_note2.GetComponent(typeof(bubble_note));
-								targetScript_BUbbleNote2.go_to_shadow_woman = true;;
+								bubble_note targetScript_BubbleNote2 = (bubble_note)Bubble_note2.GetComponent(typeof(bubble_note));
+								targetScript_BubbleNote2.go_to_shadow_woman = true;;
 								
-								bubble_note targetScript_BUbbleNote3 = (bubble_note)Bubble_note3.GetComponent(typeof(bubble_note));
-								targetScript_BUbbleNote3.go_to_shadow_woman = true;;
+								bubble_note targetScript_BubbleNote3 = (bubble_note)Bubble_note3.GetComponent(typeof(bubble_note));
+								targetScript_BubbleNote3.go_to_shadow_woman = true;;
 
-								bubble_note targetScript_BUbbleNote4 = (bubble_note)Bubble_note4.GetComponent(typeof(bubble_note));
-								targetScript_BUbbleNote4.go_to_shadow_woman = true;;
+								bubble_note targetScript_BubbleNote4 = (bubble_note)Bubble_note4.GetComponent(typeof(bubble_note));
+								targetScript_BubbleNote4.go_to_shadow_woman = true;;
 						}
 
             if (this.transform.position.x < shadow_woman.transform.position.x)
