@@ -81,7 +81,7 @@ public class bubbleBigPressBlackTutorial2 : MonoBehaviour {
 					
 			}
 
-			if ((transform.position.x) < shadow_woman.transform.position.x )
+			if (transform.position.x < shadow_woman.transform.position.x )
 			{
 				bubbleBig.renderer.material.SetColor("_Color", Color.black);
 				bubble_outerglow.renderer.enabled=false;

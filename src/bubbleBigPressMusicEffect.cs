@@ -73,7 +73,7 @@ public class bubbleBigPressMusicEffect : MonoBehaviour {
 				
 			}
 			
-			if ((transform.position.x) < shadow_woman.transform.position.x )
+			if (transform.position.x < shadow_woman.transform.position.x )
 			{
 				bubbleBig.renderer.material.SetColor("_Color", Color.black);
 				bubble_outerglow.renderer.enabled=false;

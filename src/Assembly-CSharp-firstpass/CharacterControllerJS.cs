@@ -29,7 +29,7 @@ public class CharacterControllerJS : MonoBehaviour
 			moveDirection = new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"));
 			moveDirection = transform.TransformDirection(moveDirection);
 			moveDirection *= speed;
-			if ((Input.GetButton("Jump"))) {
+			if (Input.GetButton("Jump")) {
 				moveDirection.y = jumpSpeed;
 			}
 		}

@@ -59,7 +59,7 @@ public class green_button : MonoBehaviour
 			stop_code = true;
 		}
 		if (stop_code) {
-			(((MonoBehaviour)GetComponent (typeof(green_button))).enabled) = false;
+			((MonoBehaviour)GetComponent (typeof(green_button))).enabled = false;
 		}
 	}
 }

@@ -27,27 +27,17 @@ public class  DragSmallBubble:MonoBehaviour{
 	public  GameObject PreGlow;
 	
 	public  GameObject DragBetweenLight;
-	public  
-	Color DragBetweenLightOriginalColot;
+	public Color DragBetweenLightOriginalColot;
 	
-	public 
-	bool ShowBubble = false;
-	public 
-	bool RestartForTutorialDrag=false;
-	public 
-	Color BubblesmalloriginalColor;
-	public 
-	bool missed2=false;
-	public 
-	GameObject PreGlow2;
-	public 
-	GameObject PreGlow3;
-	public 
-	int ForExtraPreGlowPut1=0;
-	public 
-	GameObject DragBetweenLight2;
-	public 
-	GameObject DragBetweenLight3;
+	public bool ShowBubble = false;
+	public bool RestartForTutorialDrag=false;
+	public Color BubblesmalloriginalColor;
+	public bool missed2=false;
+	public GameObject PreGlow2;
+	public GameObject PreGlow3;
+	public int ForExtraPreGlowPut1=0;
+	public GameObject DragBetweenLight2;
+	public GameObject DragBetweenLight3;
 	public virtual void Awake (){
 		targetScript_shadow_woman = (smooth_moves_shadow_woman)shadow_woman.GetComponent(typeof(smooth_moves_shadow_woman));
 		targetScript = (bubble_note)bubble_note_object.GetComponent(typeof(bubble_note));
@@ -63,7 +53,7 @@ public class  DragSmallBubble:MonoBehaviour{
 	}
 	
 	public virtual void OnCollisionEnter2D (Collision2D other){
-		if ((PossibleToCollect)) {
+		if (PossibleToCollect) {
 			renderer.enabled = false;
 			PreGlow.renderer.enabled = false;
 			
@@ -82,25 +72,25 @@ public class  DragSmallBubble:MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		if ((bubble_big_outerglow.renderer.enabled)) {
-			if ((!(bubble_small_collected))) {
+		if (bubble_big_outerglow.renderer.enabled) {
+			if (!bubble_small_collected) {
 				bubble_small_outerglow.renderer.enabled = true;
 			}
 		}
-		if ((!(transform.position.x >= shadow_woman.transform.position.x))) {
+		if (!(transform.position.x >= shadow_woman.transform.position.x)) {
 			missed = true;
 		}
-		if ((PossibleToCollect)&&(!(small_bubble_outerglow_NowAppeared))) {
+		if (PossibleToCollect && !small_bubble_outerglow_NowAppeared) {
 			small_bubble_outerglow.renderer.enabled = true;
 			small_bubble_outerglow_NowAppeared = true;
 			collider2D.enabled = true;
 		}
-		if ((ShowBubble)) {
+		if (ShowBubble) {
 			renderer.enabled = true;
 			targetScript.shoewNote = true;
 			ShowBubble = false;
 		}
-		if ((missed)) {
+		if (missed) {
 			renderer.material.SetColor ("_Color", Color.black);
 			PreGlow.renderer.enabled = false;
 			if(ForExtraPreGlowPut1 == 1){
@@ -115,7 +105,7 @@ public class  DragSmallBubble:MonoBehaviour{
 			missed2=true;
 			missed = false;
 		}
-		if ((RestartForTutorialDrag)) {
+		if (RestartForTutorialDrag) {
 			targetScript.RestartNoteForTutorialDrag =true;
 			bubble_small_collected = false;
 			small_bubble_outerglow_NowAppeared = false;

@@ -34,7 +34,7 @@ public class  DragSmallBubbleGoingUp:MonoBehaviour {
 	}
 	
 	public virtual void OnCollisionEnter2D (Collision2D other){
-		if ((PossibleToCollect)) {
+		if (PossibleToCollect) {
 			renderer.enabled = false;
 			PreGlow.renderer.enabled = false;
 			DragBetweenLight.renderer.enabled = false;
@@ -47,17 +47,17 @@ public class  DragSmallBubbleGoingUp:MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-		if ((!((BubbleBigDrag.transform.position.x - 10)>= shadow_woman.transform.position.x))) {
-			if ((!((BubbleBigDrag.transform.position.y - 10)>= shadow_woman.transform.position.y))) {
-				if ((!(BubbleSmallAnimationStarted))) {
-					animation	.Play("bubbleSmallAlphaChange");
+		if (!((BubbleBigDrag.transform.position.x - 10)>= shadow_woman.transform.position.x)) {
+			if (!((BubbleBigDrag.transform.position.y - 10)>= shadow_woman.transform.position.y)) {
+				if (!BubbleSmallAnimationStarted) {
+					animation.Play("bubbleSmallAlphaChange");
 					BubbleSmallAnimationStarted = true;
 				}
 				
 			}
 		}
-		if ((bubble_big_outerglow.renderer.enabled)) {
-			if ((!(bubble_small_collected))) {
+		if (bubble_big_outerglow.renderer.enabled) {
+			if (!bubble_small_collected) {
 				bubble_small_outerglow.renderer.enabled = true;
 			}else {
 				bubble_small_outerglow.renderer.enabled = false;
@@ -65,17 +65,17 @@ public class  DragSmallBubbleGoingUp:MonoBehaviour {
 			
 		}
 		
-		if ((!(transform.position.y >= shadow_woman.transform.position.y))) {
-			if ((!((transform.position.x - 5) >= shadow_woman.transform.position.x))) {
+		if (!(transform.position.y >= shadow_woman.transform.position.y)) {
+			if (!((transform.position.x - 5) >= shadow_woman.transform.position.x)) {
 				missed = true;
 			}
 		}
-		if ((PossibleToCollect)&&(!(small_bubble_outerglow_NowAppeared))) {
+		if (PossibleToCollect && !small_bubble_outerglow_NowAppeared) {
 			small_bubble_outerglow.renderer.enabled = true;
 			small_bubble_outerglow_NowAppeared = true;
 			collider2D.enabled = true;
 		}
-		if ((missed)) {
+		if (missed) {
 			renderer.material.SetColor ("_Color", Color.black);
 			PreGlow.renderer.enabled = false;
 			DragBetweenLight.renderer.material.SetColor ("_Color", Color.black);

@@ -32,8 +32,7 @@ public class  DragSmallBubbleSkySpace:MonoBehaviour{
 	
 	public  GameObject shadowWomanMiddlePlace;
 	
-	public 
-	bool ShowBubble = false;
+	public bool ShowBubble = false;
 	public virtual void Awake (){
 		targetScript_shadow_woman = (smooth_moves_shadow_woman)shadow_woman.GetComponent(typeof(smooth_moves_shadow_woman));
 		targetScript = (bubble_note)bubble_note_object.GetComponent(typeof(bubble_note));
@@ -48,7 +47,7 @@ public class  DragSmallBubbleSkySpace:MonoBehaviour{
 	}
 	
 	public virtual void OnCollisionEnter2D (Collision2D other){
-		if ((PossibleToCollect)) {
+		if (PossibleToCollect) {
 			renderer.enabled = false;
 			PreGlow.renderer.enabled = false;
 			DragBetweenLight.renderer.enabled = false;
@@ -60,20 +59,20 @@ public class  DragSmallBubbleSkySpace:MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		if ((bubble_big_outerglow.renderer.enabled)&&(!(bubble_small_collected))) {
+		if (bubble_big_outerglow.renderer.enabled && !bubble_small_collected) {
 			bubble_small_outerglow.renderer.enabled = true;
 		}
-		if ((PossibleToCollect)&&(!(small_bubble_outerglow_NowAppeared))) {
+		if (PossibleToCollect && !small_bubble_outerglow_NowAppeared) {
 			small_bubble_outerglow.renderer.enabled = true;
 			small_bubble_outerglow_NowAppeared = true;
 			collider2D.enabled = true;
 		}
-		if ((ShowBubble)) {
+		if (ShowBubble) {
 			renderer.enabled = true;
 			targetScript.shoewNote = true;
 			ShowBubble = false;
 		}
-		if ((missed)) {
+		if (missed) {
 			renderer.material.SetColor ("_Color", Color.black);
 			PreGlow.renderer.enabled = false;
 			DragBetweenLight.renderer.material.SetColor ("_Color", Color.black);

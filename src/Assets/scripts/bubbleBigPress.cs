@@ -72,13 +72,13 @@ public class bubbleBigPress : MonoBehaviour
 								targetScript_BubbleNote1.go_to_shadow_woman = true;	
 								
 								bubble_note targetScript_BubbleNote2 = (bubble_note)Bubble_note2.GetComponent(typeof(bubble_note));
-								targetScript_BubbleNote2.go_to_shadow_woman = true;;
+								targetScript_BubbleNote2.go_to_shadow_woman = true;
 								
 								bubble_note targetScript_BubbleNote3 = (bubble_note)Bubble_note3.GetComponent(typeof(bubble_note));
-								targetScript_BubbleNote3.go_to_shadow_woman = true;;
+								targetScript_BubbleNote3.go_to_shadow_woman = true;
 
 								bubble_note targetScript_BubbleNote4 = (bubble_note)Bubble_note4.GetComponent(typeof(bubble_note));
-								targetScript_BubbleNote4.go_to_shadow_woman = true;;
+								targetScript_BubbleNote4.go_to_shadow_woman = true;
 						}
 
             if (this.transform.position.x < shadow_woman.transform.position.x)

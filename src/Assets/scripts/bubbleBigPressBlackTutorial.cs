@@ -133,11 +133,11 @@ public class bubbleBigPressBlackTutorial : MonoBehaviour
 								
 								targetScript_BubbleNote1.go_to_shadow_woman = true;	
 
-								targetScript_BubbleNote2.go_to_shadow_woman = true;;
+								targetScript_BubbleNote2.go_to_shadow_woman = true;
 	
-								targetScript_BubbleNote3.go_to_shadow_woman = true;;
+								targetScript_BubbleNote3.go_to_shadow_woman = true;
 
-								targetScript_BubbleNote4.go_to_shadow_woman = true;;
+								targetScript_BubbleNote4.go_to_shadow_woman = true;
 								
 								DontShowBlackBubbles = true;
 					

@@ -21,8 +21,8 @@ public class  bubbleSmallBecomesBigger:MonoBehaviour {
 	}
 	
 	public virtual void OnMouseDown (){
-		if ((!(DontGrow))) {
-			if ((InPressableArea)) {
+		if (!DontGrow) {
+			if (InPressableArea) {
 				PlayerIsPressing = true;
 				PlayerPressed = true;
 			}
@@ -30,35 +30,35 @@ public class  bubbleSmallBecomesBigger:MonoBehaviour {
 	}
 	
 	public virtual void OnMouseUp (){
-		if ((PlayerIsPressing)) {
+		if (PlayerIsPressing) {
 			PlayerIsPressing = false;
 			PlayerStopedPressing = true;
 		}
 	}
 	
 	public virtual void Update (){
-		if ((PlayerStopedPressing)) {
+		if (PlayerStopedPressing) {
 			DontGrow = true;
 		}
-		if ((!((transform.position.x - distanceFromShadowWoman) >= shadow_woman.transform.position.x))) {
+		if (!((transform.position.x - distanceFromShadowWoman) >= shadow_woman.transform.position.x)) {
 			InPressableArea = true;
 		}
-		if ((PlayerIsPressing)) {
+		if (PlayerIsPressing) {
 			transform.localScale = transform.localScale + new Vector3(0.01f, 0.01f);
 			GlowBetween.transform.localScale = GlowBetween.transform.localScale + new Vector3(-0.01f, 0);
 		}
 		float screenX = 0;
 		float screenY = 0;
 		float dist = 0;
-		if ((InPressableArea)) {
+		if (InPressableArea) {
 			screenX = Input.mousePosition.x;
 			screenY = Input.mousePosition.y;
 			dist = Camera.main.transform.position.z - transform.position.z;
 		}
-		if ((InPressableArea)&&(PlayerPressed)) {
+		if (InPressableArea && PlayerPressed) {
 			transform.position = Camera.main.ScreenToWorldPoint(new Vector3(screenX,screenY,122.2494f));
 		}
-		if ((!(FinalGlow.transform.position.x >= transform.position.x))) {
+		if (!(FinalGlow.transform.position.x >= transform.position.x)) {
 			renderer.enabled = false;
 			this.note.renderer.enabled = false;
 			PlayerPressed = false;

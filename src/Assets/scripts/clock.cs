@@ -28,7 +28,7 @@ public class  clock:MonoBehaviour{
 	}
 	
 	public virtual void OnMouseDown (){
-		  if((!(transform.position.x <= shadow_woman.transform.position.x))&&(clock_animation_end)&&(!(m.animation["clock"].enabled))){
+		  if(!(transform.position.x <= shadow_woman.transform.position.x) && clock_animation_end && !m.animation["clock"].enabled){
 		   clock_success_animation = true;
 		  }
  
@@ -41,7 +41,7 @@ public class  clock:MonoBehaviour{
 			clock_success_animation_played = true;
 			clock_success_animation = false;
 		}
-		if((clock_success_animation_played)&&(!(m.animation["clock_success"].enabled))){
+		if(clock_success_animation_played && !m.animation["clock_success"].enabled){
 			print ("clock");
 			yellow_pointer.renderer.enabled = false;
 			pointer.renderer.enabled = false;
@@ -51,17 +51,17 @@ public class  clock:MonoBehaviour{
 			stop_code = true;
 		}
 		float dist = Vector2.Distance(transform.position,head_postion.transform.position);
-		if((!clock_animation_end)){
-			if((!(dist > distance_start_animation))){
+		if(!clock_animation_end){
+			if(!(dist > distance_start_animation)){
 				clock_animation_start = true;
 			}
-			if((clock_animation_start)){
+			if(clock_animation_start){
 				m.animation.Play("clock");
 				clock_animation_end = true;
 			}
 		}
-		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(white_circle.renderer.enabled)){
-			if((!(dont_change_to_black))){
+		if(!(transform.position.x >= shadow_woman.transform.position.x) && white_circle.renderer.enabled){
+			if(!dont_change_to_black){
 				yellow_pointer.renderer.material.SetColor ("_Color", Color.black);
 				circle.renderer.material.SetColor ("_Color", Color.black);
 				pointer.renderer.material.SetColor ("_Color", Color.black);
@@ -69,7 +69,7 @@ public class  clock:MonoBehaviour{
 			}
 			stop_code = true;
 		}
-		if((stop_code)){
+		if(stop_code){
 			((clock)GetComponent("clock")).enabled = false;
 		}
 	}

@@ -44,7 +44,7 @@ public class  clock_drag:MonoBehaviour {
 	}
 	
 	public virtual void OnMouseDown (){
-		if((!(transform.position.x <= shadow_woman.transform.position.x))&&(clock_animation_end)&&(!(clock.animation["clock"].enabled))){
+		if(!(transform.position.x <= shadow_woman.transform.position.x) && clock_animation_end && !clock.animation["clock"].enabled){
 			clock_success_animation = true;
 			bubble_big targetScript = (bubble_big)bubble_big_perent.GetComponent(typeof(bubble_big));
 			targetScript.bubble_big_pressed = true;
@@ -52,12 +52,12 @@ public class  clock_drag:MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-		if((clock_success_animation)){
+		if(clock_success_animation){
 			clock.animation.Play("clock_success");
 			clock_success_animation_played = true;
 			clock_success_animation = false;
 		}
-		if((clock_success_animation_played)&&(!(clock.animation["clock_success"].enabled))){
+		if(clock_success_animation_played && !clock.animation["clock_success"].enabled){
 			print ("clock");
 			yellow_pointer.renderer.enabled = false;
 			pointer.renderer.enabled = false;
@@ -67,17 +67,17 @@ public class  clock_drag:MonoBehaviour {
 			stop_code = true;
 		}
 		float dist = Vector2.Distance(transform.position,head_postion.transform.position);
-		if((!clock_animation_end)){
-			if((!(dist > distance_start_animation))){
+		if(!clock_animation_end){
+			if(!(dist > distance_start_animation)){
 				clock_animation_start = true;
 			}
-			if((clock_animation_start)){
+			if(clock_animation_start){
 				clock.animation.Play("clock");
 				clock_animation_end = true;
 			}
 		}
-		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(white_circle.renderer.enabled)){
-			if((!(dont_change_to_black))){
+		if(!(transform.position.x >= shadow_woman.transform.position.x) && white_circle.renderer.enabled){
+			if(!dont_change_to_black){
 				yellow_pointer.renderer.material.SetColor ("_Color", Color.black);
 				circle.renderer.material.SetColor ("_Color", Color.black);
 				pointer.renderer.material.SetColor ("_Color", Color.black);
@@ -87,7 +87,7 @@ public class  clock_drag:MonoBehaviour {
 			}
 			stop_code = true;
 		}
-		if((stop_code)){
+		if(stop_code){
 			((clock_drag)GetComponent("clock_drag")).enabled = false;
 		}
 	}

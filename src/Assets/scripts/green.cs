@@ -18,7 +18,7 @@ public class  green:MonoBehaviour
 	}
 	
 	public virtual void OnMouseOver (){
-		if((!(transform.position.x <= shadow_woman.transform.position.x))&&(start_color_change)&&(!(animation["changing green"].enabled))){
+		if(!(transform.position.x <= shadow_woman.transform.position.x) && start_color_change && !animation["changing green"].enabled){
 			changing_green_color.renderer.enabled = false;
 			half_green_color.renderer.enabled = false;
 			white_outline.renderer.enabled = false;
@@ -32,20 +32,20 @@ public class  green:MonoBehaviour
 	public virtual void Update (){
 		black.renderer.enabled = false;
 		float dist = Vector2.Distance(transform.position,head_postion.transform.position);
-		if((!color_change_end)){
-			if((!(dist > 10))){
+		if(!color_change_end){
+			if(!(dist > 10)){
 				start_color_change = true;
 			}
-			if((start_color_change)){
+			if(start_color_change){
 				animation.Play("changing green");
 				color_change_end = true;
 			}
 		}
-		if((!(transform.position.x >= shadow_woman.transform.position.x))&&(changing_green_color.renderer.enabled)){
+		if(!(transform.position.x >= shadow_woman.transform.position.x) && changing_green_color.renderer.enabled){
 			black.renderer.enabled = true;
 			stop_code = true;
 		}
-		if((stop_code)){
+		if(stop_code){
 			((green)GetComponent("green")).enabled = false;
 		}
 	}
