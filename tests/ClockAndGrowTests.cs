@@ -1,4 +1,4 @@
-// Job 5: drag with the clock; job 6: hold a bubble to grow it.
+// Drag with the clock; hold a bubble to grow it.
 using UnityEngine;
 using Xunit;
 

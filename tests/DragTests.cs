@@ -1,4 +1,4 @@
-// Job 4: drag a bubble over the small ones, which are collected in order; let go early or let the woman pass and they turn black.
+// Drag a bubble over the small ones, which are collected in order; let go early or let the woman pass and they turn black.
 using System;
 using UnityEngine;
 using Xunit;

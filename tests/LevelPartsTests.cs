@@ -1,4 +1,4 @@
-// Job 9: cars; job 10: camera; job 11: clouds take colour; job 12: the final part with the replacement woman.
+// Cars; camera; clouds take colour; the final part with the replacement woman.
 using System.Linq;
 using UnityEngine;
 using Xunit;

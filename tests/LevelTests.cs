@@ -1,4 +1,4 @@
-// Job 2: run through the level, the woman passing the level's points in their order.
+// Run through the level, the woman passing the level's points in their order.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Job 7: count the notes; job 8: restart and exit.
+// Count the notes; restart and exit.
 using System;
 using UnityEngine;
 using Xunit;

@@ -1,5 +1,5 @@
-// Job 15: the shooter prototype; job 16: walk and jump; job 17: rainbow balls; job 18: effects;
-// job 19: frame rate and tutorial music; job 20: scale the GUI.
+// The shooter prototype; walk and jump; rainbow balls; effects;
+// frame rate and tutorial music; scale the GUI.
 using System;
 using System.Linq;
 using UnityEngine;

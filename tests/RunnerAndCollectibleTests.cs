@@ -1,4 +1,4 @@
-// Job 13: the runner prototype; job 14: collectibles.
+// The runner prototype; collectibles.
 using System;
 using UnityEngine;
 using Xunit;

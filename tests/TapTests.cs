@@ -1,4 +1,4 @@
-// Job 3: tap a bubble to collect its notes; a bubble passed without a press is missed.
+// Tap a bubble to collect its notes; a bubble passed without a press is missed.
 using System;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Job 1: start the game and its tutorial, through the example's opening scene.
+// Start the game and its tutorial, through the example's opening scene.
 using UnityEngine;
 using Xunit;
 
