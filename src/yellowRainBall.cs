@@ -29,8 +29,6 @@ public class yellowRainBall : MonoBehaviour {
 	public yellowRainBall() {
 	}
 
-	static yellowRainBall() {}
-
 	public virtual void Start () {
 	}
 	

@@ -12,7 +12,7 @@ public class ExitButton : MonoBehaviour
 	{
 	}
 
-	public void  OnGUI()
+	public void OnGUI()
 	{
 	if (GUI.Button(new Rect(100, 40, 80, 90), "exit"))
 		{
