@@ -100,7 +100,6 @@ public class BubbleDragSkySpace : MonoBehaviour {
 	}
 	
 	public void Update() {
-
 		if (targetScript_shadow_woman.EnterSpaceSky) { 
 			BubbleDragGroup.transform.Translate(new Vector2(0,-7)*Time.deltaTime);
 			if (NumberForSkySpaceBubble==1 || NumberForSkySpaceBubble==4 || NumberForSkySpaceBubble==6 || NumberForSkySpaceBubble==7 || NumberForSkySpaceBubble==8 || NumberForSkySpaceBubble==11 || NumberForSkySpaceBubble==12) {

@@ -115,7 +115,6 @@ public class  BubbleDragTurorial: MonoBehaviour {
 
 	
 	public void Update() {
-
 		//if passed and failed last bubble, then show - shadow woman said your child
 		if (!targetScript_tutorialManager.PlayerPassedFirstDragBubble && playerPressedForCheckOFSoundOf && targetScript_bubble_small_last.missed2) {
 			targetScript_tutorialManager.BubbleDragWasPrassedButFailed=true;
