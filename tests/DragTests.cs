@@ -104,8 +104,10 @@ public class DragTests : Scene
 	[Fact]
 	public void The_sky_space_bubble_is_pressable_only_once_the_spotlight_has_touched_it()
 	{
+		MoveTo(woman.gameObject, -50);
 		var drag = (BubbleDragSkySpace)Build(nameof(Dragger), new[] { typeof(BubbleDragSkySpace), typeof(DragSmallBubbleSkySpace) }, woman, 1f);
 		Host.Frame();
+		Assert.True(drag.BubbleBigAnimationStarted);
 		Opening.Tap(drag.gameObject);
 		Assert.False(drag.PlayerPressed);
 		var spotlight = Opening.Blank("spotlight", 1, 4);

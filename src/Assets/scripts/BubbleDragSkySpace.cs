@@ -169,7 +169,7 @@ public class BubbleDragSkySpace : MonoBehaviour {
 		
 		
 		
-		if(!(transform.position.y-10 >= shadow_woman.transform.position.x))  {
+		if(!(transform.position.y-10 >= shadow_woman.transform.position.y))  {
 			if(!BubbleBigAnimationStarted) BubbleBigAnimationStarted=true;
 		}
 
