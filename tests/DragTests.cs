@@ -101,6 +101,19 @@ public class DragTests : Scene
 		Assert.True(drag.PlayerPressed);
 	}
 
+	[Theory]
+	[InlineData(typeof(BubbleDragGoingUp), typeof(DragSmallBubbleGoingUp))]
+	[InlineData(typeof(BubbleDragWithCounter), typeof(DragSmallBubble))]
+	public void A_released_bubble_stays_where_it_was_let_go(Type big, Type small)
+	{
+		var drag = Drag(big, small);
+		Opening.Tap(drag.gameObject);
+		Host.Release();
+		Host.PointAt(new Vector3(5, 4));
+		Host.Frame();
+		Assert.Equal(1, drag.transform.position.x, 3);
+	}
+
 	[Fact]
 	public void The_sky_space_bubble_is_pressable_only_once_the_spotlight_has_touched_it()
 	{

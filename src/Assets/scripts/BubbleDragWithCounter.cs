@@ -32,6 +32,10 @@ public class  BubbleDragWithCounter:MonoBehaviour{
 		}
 	}
 	
+	public virtual void OnMouseUp (){
+		PlayerPressed = false;
+	}
+	
 	public virtual void Update (){
 		DragSmallBubble targetScript_bubble_small_1 = (DragSmallBubble)bubble_small_1.GetComponent(typeof(DragSmallBubble));
 		DragSmallBubble targetScript_bubble_small_2 = (DragSmallBubble)bubble_small_2.GetComponent(typeof(DragSmallBubble));

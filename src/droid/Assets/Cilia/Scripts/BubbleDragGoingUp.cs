@@ -49,6 +49,11 @@ public class BubbleDragGoingUp : MonoBehaviour
             PlayerPressed = true;
     }
 
+    public virtual void OnMouseUp()
+    {
+        PlayerPressed = false;
+    }
+
     public virtual void Update()
     {
         var targetScript_bubble_small_1 = (DragSmallBubbleGoingUp)(bubble_small_1.GetComponent(typeof(DragSmallBubbleGoingUp)));
