@@ -99,6 +99,11 @@ public class DragTests : Scene
 		Host.Frame();
 		Opening.Tap(drag.gameObject);
 		Assert.True(drag.PlayerPressed);
+		MoveTo(drag.ShadowWomanReplacement, 10);
+		Host.Frame();
+		Opening.Follow(Small(drag, 0), 3);
+		Assert.Equal(1, drag.transform.position.x, 3);
+		Assert.False(Small(drag, 0).GetComponent<DragSmallBubble>().bubble_small_collected);
 	}
 
 	[Theory]

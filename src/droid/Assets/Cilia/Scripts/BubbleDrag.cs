@@ -287,7 +287,8 @@ public class BubbleDrag : MonoBehaviour
                 {
                     //at this step the bubble makes contact with the finger while hes mooving it
                     //this next line is a code to make the big bubble be in its position
-                    this.transform.position = Camera.main.ScreenToWorldPoint(
+                    if (BigBubbleShouldBeInMousePosition)
+                        this.transform.position = Camera.main.ScreenToWorldPoint(
                             new Vector3(mouse_X_Input_ForReplacement, mouse_Y_Input_ForReplacement, 122.2494f));
 
                     //this next line is a code to make the light (prelight) go down
@@ -352,6 +353,8 @@ public class BubbleDrag : MonoBehaviour
 
             if (missed)
             {
+                this.collider2D.enabled = false;
+                BigBubbleShouldBeInMousePosition = false;
                 bubbleBig.renderer.material.SetColor("_Color", Color.black);
                 BubbleDragArrow.renderer.material.SetColor("_Color", Color.black);
                 bubble_outerglow.renderer.enabled = false;
