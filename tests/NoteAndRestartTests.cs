@@ -65,7 +65,7 @@ public class NoteAndRestartTests : Scene
 		Host.Press();
 		Host.Frame();
 		if (script == typeof(RestartV2)) {
-			Assert.Equal(180, ((RestartV2)button.GetComponent(script)).ButtonSprite.transform.rotation.z);
+			Assert.Equal(-1, ((RestartV2)button.GetComponent(script)).ButtonSprite.transform.up.y, 3);
 			Assert.True(button);
 			Host.Release();
 			Host.Frame();
@@ -91,7 +91,7 @@ public class NoteAndRestartTests : Scene
 		var exit = Opening.Make<ExitButtonV2>("exit", 0, 0);
 		Opening.Fill(exit);
 		Opening.Tap(exit.gameObject);
-		Assert.Equal(180, exit.ButtonSprite.transform.rotation.z);
+		Assert.Equal(-1, exit.ButtonSprite.transform.up.y, 3);
 		Assert.False(Host.Quitted);
 		Host.Release();
 		Host.Frame();

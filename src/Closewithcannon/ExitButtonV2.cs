@@ -11,9 +11,7 @@ public class ExitButtonV2 : MonoBehaviour
 	}
 	public virtual void OnMouseDown()
 	{
-		float zAxisRotation = ButtonSprite.transform.rotation.z + 180;
-		Quaternion newQuaternion = ButtonSprite.transform.rotation;
-		newQuaternion.z = zAxisRotation;
+		Quaternion newQuaternion = ButtonSprite.transform.rotation * Quaternion.AngleAxis(180, Vector3.forward);
 		ButtonSprite.transform.rotation = newQuaternion;
 	}
 	

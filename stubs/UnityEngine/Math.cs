@@ -43,6 +43,7 @@ namespace UnityEngine
 
 		public static Vector3 zero => new Vector3(0, 0, 0);
 		public static Vector3 up => new Vector3(0, 1, 0);
+		public static Vector3 forward => new Vector3(0, 0, 1);
 
 		public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
 
