@@ -134,6 +134,7 @@ public class RunnerAndCollectibleTests : Scene
 		Assert.False(first.renderer.enabled);
 		Assert.False(Opening.Get<GameObject>(first, "collectible_around").renderer.enabled);
 		Assert.Equal(jumps ? 2 : 0, woman.rigidbody2D.velocity.y, 3);
+		Assert.False(first.enabled);
 
 		MoveTo(woman, 35);
 		Host.Frames(2);

@@ -53,19 +53,18 @@ public class collectiblesSprite_button_jump : MonoBehaviour {
 				
 				color_change_end = true;
 			}
+		}
 			
-			if(collectible_place.transform.position.x < shadow_woman.transform.position.x
-			   && renderer.enabled == true)
-			{
-				stop_code=true;
-			}
-			
-			if(stop_code==true)
-			{			
-				collectiblesSprite_button_jump script = (collectiblesSprite_button_jump)GetComponent(typeof(collectiblesSprite_button_jump));
-				script.enabled = false;
-			}
-
+		if(collectible_place.transform.position.x < shadow_woman.transform.position.x
+		   && renderer.enabled == true)
+		{
+			stop_code=true;
+		}
+		
+		if(stop_code==true)
+		{			
+			collectiblesSprite_button_jump script = (collectiblesSprite_button_jump)GetComponent(typeof(collectiblesSprite_button_jump));
+			script.enabled = false;
 		}
 	
 	}
