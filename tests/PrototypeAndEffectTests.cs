@@ -153,6 +153,7 @@ public class PrototypeAndEffectTests : Scene
 		Assert.True(cityStar.animation["cityViewStar5Animation8"].enabled);
 		Assert.Equal(1.66f, round.transform.position.y, 3);
 		Host.Frames(44);
+		Assert.InRange(round.countForSkyRound, -1.1f, 1.1f);
 		Assert.Equal(1, star.transform.localScale.x, 3);
 		Assert.Equal(2, Vector3.Distance(orbit.transform.position, Vector3.zero), 3);
 		Assert.True(orbit.transform.position.y != 0);

@@ -30,6 +30,9 @@ public class roundtest : MonoBehaviour
 		if (countForSkyRound > 1) {
 			countupForSkyRound = false;
 		}
+		if (countForSkyRound < -1) {
+			countupForSkyRound = true;
+		}
 		timeCounter = timeCounter + Time.deltaTime;
 		transform.Translate(new Vector2(0, timeCounter *countForSkyRound));
 	}
