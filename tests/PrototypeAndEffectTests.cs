@@ -169,7 +169,9 @@ public class PrototypeAndEffectTests : Scene
 		Assert.Equal(new Vector3(1, 1), click.transform.position);
 		Host.Frame();
 		Assert.NotNull(GameObject.Find("bubble(Clone)"));
-		Assert.Equal(new Vector3(3, 1), GameObject.Find("bubble(Clone)").transform.position);
+		Assert.Equal(3.12f, GameObject.Find("bubble(Clone)").transform.position.x, 3);
+		Assert.Equal(1, GameObject.Find("bubble(Clone)").transform.position.y);
+		Assert.Equal(Vector3.zero, click.BubbleAppear.transform.position);
 	}
 
 	[Fact]

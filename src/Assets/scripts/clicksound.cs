@@ -7,6 +7,8 @@ public class clicksound: MonoBehaviour
 	
 	public GameObject BubbleAppear;	
 	
+	GameObject bubbleAppeared;
+	
 	public virtual void Start () 
 	{		
 	}
@@ -17,7 +19,7 @@ public class clicksound: MonoBehaviour
 		Debug.Log ("hs");
 		float xPosition = shadowWomanMiddle.transform.position.x + 2;
 
-		Instantiate(BubbleAppear, new Vector2(xPosition,shadowWomanMiddle.transform.position.y), Quaternion.identity);
+		bubbleAppeared = (GameObject)Instantiate(BubbleAppear, new Vector2(xPosition,shadowWomanMiddle.transform.position.y), Quaternion.identity);
 
 	}
 
@@ -26,8 +28,10 @@ public class clicksound: MonoBehaviour
 		transform.position = shadowWomanMiddle.transform.position;
 
 	
-		Vector3 pos = BubbleAppear.transform.position;
-		BubbleAppear.transform.position = new Vector3 (pos.x + 3, pos.y, pos.z);
+		if (bubbleAppeared) {
+			Vector3 pos = bubbleAppeared.transform.position;
+			bubbleAppeared.transform.position = new Vector3 (pos.x + 3 * Time.deltaTime, pos.y, pos.z);
+		}
 
 	}
 
